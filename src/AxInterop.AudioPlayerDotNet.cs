@@ -60,16 +60,14 @@ namespace AxVideoOS.RemoteViewer.AudioPlayerActiveXDotNet {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetPreferredAudioRender", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetPreferredAudioRender(nRenderType, llRenderParam);
-            return returnValue;
+            return this.ocx.SetPreferredAudioRender(nRenderType, llRenderParam);
         }
         
         public virtual bool IsCurrentAudioRenderValid() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsCurrentAudioRenderValid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.IsCurrentAudioRenderValid();
-            return returnValue;
+            return this.ocx.IsCurrentAudioRenderValid();
         }
         
         /// <summary>
@@ -81,8 +79,7 @@ namespace AxVideoOS.RemoteViewer.AudioPlayerActiveXDotNet {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Connect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.Connect(bstrUsername, bstrPassword, bstrEngineHostname, nEnginePort, bstrSourceGUID);
-            return returnValue;
+            return this.ocx.Connect(bstrUsername, bstrPassword, bstrEngineHostname, nEnginePort, bstrSourceGUID);
         }
         
         /// <summary>
@@ -93,24 +90,21 @@ namespace AxVideoOS.RemoteViewer.AudioPlayerActiveXDotNet {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ConnectUsingConfigurationXml", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ConnectUsingConfigurationXml(bstrUsername, bstrPassword, bstrConfigurationXml);
-            return returnValue;
+            return this.ocx.ConnectUsingConfigurationXml(bstrUsername, bstrPassword, bstrConfigurationXml);
         }
         
         public virtual bool SetConfigurationXml(string bstrConfigurationXml) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetConfigurationXml", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetConfigurationXml(bstrConfigurationXml);
-            return returnValue;
+            return this.ocx.SetConfigurationXml(bstrConfigurationXml);
         }
         
         public virtual bool Disconnect() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Disconnect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.Disconnect();
-            return returnValue;
+            return this.ocx.Disconnect();
         }
         
         /// <summary>
@@ -121,16 +115,14 @@ namespace AxVideoOS.RemoteViewer.AudioPlayerActiveXDotNet {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PlaybackStart", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.PlaybackStart(dStartTimeInMilliseconds, nPlaybackDirection, dPlaybackSpeed);
-            return returnValue;
+            return this.ocx.PlaybackStart(dStartTimeInMilliseconds, nPlaybackDirection, dPlaybackSpeed);
         }
         
         public virtual bool PlaybackStop() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PlaybackStop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.PlaybackStop();
-            return returnValue;
+            return this.ocx.PlaybackStop();
         }
         
         /// <summary>
@@ -140,24 +132,21 @@ namespace AxVideoOS.RemoteViewer.AudioPlayerActiveXDotNet {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PlaybackReSync", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.PlaybackReSync(dSyncTimeInMilliseconds);
-            return returnValue;
+            return this.ocx.PlaybackReSync(dSyncTimeInMilliseconds);
         }
         
         public virtual bool LiveStart() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LiveStart", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.LiveStart();
-            return returnValue;
+            return this.ocx.LiveStart();
         }
         
         public virtual bool LiveStop() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LiveStop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.LiveStop();
-            return returnValue;
+            return this.ocx.LiveStop();
         }
         
         public virtual void SetMuting(bool bMutingOn) {
@@ -175,8 +164,7 @@ namespace AxVideoOS.RemoteViewer.AudioPlayerActiveXDotNet {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetVolume", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetVolume(dVol);
-            return returnValue;
+            return this.ocx.SetVolume(dVol);
         }
         
         public virtual void SetAutoReconnectStatus(bool bAutoReconnectOn) {
@@ -212,8 +200,7 @@ namespace AxVideoOS.RemoteViewer.AudioPlayerActiveXDotNet {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsConnected", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.IsConnected();
-            return returnValue;
+            return this.ocx.IsConnected();
         }
         
         public virtual void SetXmlEncoding(string bstrXmlEncoding) {
