@@ -23,9 +23,8 @@ namespace AxVideoOS.RemoteViewer.AudioPlayerActiveXDotNet{
 		/// </summary>
 		public virtual void OnConnectionAttemptCompleted(bool bConnectionSuccessful)
 		{
-			IAudioPlayerActiveXEvents_OnConnectionAttemptCompletedEvent e = new IAudioPlayerActiveXEvents_OnConnectionAttemptCompletedEvent(bConnectionSuccessful);
    			// The wrapper control is passed as sender, so handlers see it rather than this helper.
-   			parent.RaiseOnOnConnectionAttemptCompleted(parent,e);
+   			parent.RaiseOnOnConnectionAttemptCompleted(parent, new IAudioPlayerActiveXEvents_OnConnectionAttemptCompletedEvent(bConnectionSuccessful));
 		}
 		
 		
@@ -35,8 +34,7 @@ namespace AxVideoOS.RemoteViewer.AudioPlayerActiveXDotNet{
 		public virtual void OnConnectionLost()
 		{
 			// The lost-connection callback carries no data, so plain EventArgs is enough.
-			System.EventArgs e = new System.EventArgs();
-   			parent.RaiseOnOnConnectionLost(parent,e);
+   			parent.RaiseOnOnConnectionLost(parent, new System.EventArgs());
 		}
 		
 	}
